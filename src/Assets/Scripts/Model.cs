@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Model : MonoBehaviour
+{
+    public enum State { Login, GetFilmsByDate }
+
+    public State CurState;
+    public List<string> FilmsByDate = new List<string>();
+
+    public Action StateChanged = delegate { };
+    public Action FilmsByDateChanged = delegate { };
+}
