@@ -7,7 +7,7 @@ public class Model : MonoBehaviour
     public enum State { Login, GetFilmsByDate }
 
     public State CurState;
-    public List<string> FilmsByDate = new List<string>();
+    public List<string> FilmsByDate;
 
     public Action StateChanged = delegate { };
     public Action FilmsByDateChanged = delegate { };
