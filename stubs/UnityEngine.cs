@@ -13,9 +13,8 @@ namespace UnityEngine
     public class GameObject : Object
     {
         public List<Component> components = new();
-        public bool activeSelf = true;
         public GameObject() => AddComponent<RectTransform>();
-        public void SetActive(bool value) => activeSelf = value;
+        public void SetActive(bool value) { }
 
         public T AddComponent<T>() where T : Component, new()
         {

@@ -15,5 +15,9 @@ public static class Settings
     public static void SetUserLogin(string user, string pw)
     {
         File.WriteAllLines(path, new[] { user, pw });
+        if (!OperatingSystem.IsWindows())
+        {
+            File.SetUnixFileMode(path, UnixFileMode.UserRead | UnixFileMode.UserWrite);
+        }
     }
 }
