@@ -1,7 +1,6 @@
 // The start: does what Unity and the scene would do, and no more.
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 
 public static class Example
 {
